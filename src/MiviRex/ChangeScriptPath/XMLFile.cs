@@ -27,8 +27,7 @@ namespace ChangeScriptPath
         {
             try
             {
-                List<string> fileNames = new List<string>();
-                fileNames = GetListOfFile();
+                List<string> fileNames = GetListOfFile();
 
                 foreach (string file in fileNames)
                 {
